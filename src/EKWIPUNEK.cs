@@ -1,7 +1,7 @@
 /*
  * Draws a 5 by 4 inventory grid with IMGUI while the view is toggled on by releasing I. OnGUI
  * walks the owned-items list column by column. For each slot it draws the box and, for non-zero
- * ids, the item's icon. It then passes the id of the item under the mouse to the use handler.
+ * ids, the item's icon. A mouse click in a slot passes that slot's item id to the use handler.
  */
 using System.Collections.Generic;
 using UnityEngine;
@@ -58,9 +58,7 @@ public class EKWIPUNEK : MonoBehaviour
                     GUI.DrawTexture(slot, listaPosiadanychPrzedmiotow[iterator].ikonaPrzedmiotu);
                 }
 
-                // This tests only the pointer position, not a click, so it fires on every OnGUI
-                // pass while the mouse is over the slot.
-                if (slot.Contains(Event.current.mousePosition))
+                if (Event.current.type == EventType.MouseDown && slot.Contains(Event.current.mousePosition))
                 {
                     Debug.Log("Kliknieto slot");
                     UzyjPrzedmiot(listaPosiadanychPrzedmiotow[iterator].id, true);

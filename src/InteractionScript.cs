@@ -53,11 +53,12 @@ public class InteractionScript : MonoBehaviour
         // Wykrywanie, co znajduje się przed graczem
         if (Physics.Raycast(transform.position, transform.forward, out hit, interactionDistance))
         {
+            currentObject = null;
             // Sprawdzamy, czy wykryty obiekt ma któryś z odpowiednich tagów
             foreach (string tag in interactableTags)
             {
-                // The first matching tag wins. A hit on an object whose tag is not listed leaves
-                // currentObject unchanged, because only a complete miss clears it.
+                // The first matching tag wins. A hit on an object whose tag is not listed clears
+                // currentObject.
                 if (hit.transform.CompareTag(tag))
                 {
                     // Zaznaczanie obiektu, gdy znajduje się w zasięgu

@@ -17,6 +17,7 @@ public class Otwarcie_drzwi_exit_trudny : MonoBehaviour
     {
         if (opuszczeniePokoju && other.CompareTag("Player"))
         {
+            PlayerPrefs.SetFloat("CzasPrzejscia", Time.timeSinceLevelLoad);
             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 3);
         }
     }

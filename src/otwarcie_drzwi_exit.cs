@@ -1,3 +1,4 @@
+using UnityEngine.SceneManagement;
 using UnityEngine;
 
 public class otwarcie_drzwi_exit : MonoBehaviour
@@ -10,6 +11,15 @@ public class otwarcie_drzwi_exit : MonoBehaviour
     void Start()
     {
         wyjdz = true;
+    }
+
+    public void OnTriggerEnter(Collider other)
+    {
+        if (opuszczeniePokoju && other.CompareTag("Player"))
+        {
+            PlayerPrefs.SetFloat("CzasPrzejscia", Time.timeSinceLevelLoad);
+            SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 3);
+        }
     }
 
     void Update()

@@ -17,6 +17,7 @@ public class otwarcie_drzwi_exitSredni : MonoBehaviour
     {
         if (opuszczeniePokoju && otwarcie.czyOtworzycDrzwi && other.CompareTag("Player"))
         {
+            PlayerPrefs.SetFloat("CzasPrzejscia", Time.timeSinceLevelLoad);
             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 3);
         }
     }
