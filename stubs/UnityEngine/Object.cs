@@ -72,7 +72,7 @@ namespace UnityEngine
         Vector3 direction = new Vector3(0, 0, 1);
         public Vector3 position { get; set; }
         public Vector3 forward { get => direction; set => direction = value.normalized; }
-        public Transform parent { get; set; }
+        public Transform parent { get; private set; }
         public void SetParent(Transform parent) => this.parent = parent;
     }
 
