@@ -26,7 +26,7 @@ public static class Przyklad
         string odpowiedz = slowa[0] switch
         {
             "click" => Kliknij(reszta),
-            "type" => Wpisz(reszta.Split(' ', 2)[0], reszta.Contains(' ') ? reszta.Split(' ', 2)[1] : ""),
+            "type" => Wpisz(reszta.Split(' ', 2)),
             "key" => Klawisz(reszta),
             "go" => Idz(reszta),
             "mouse" => Mysz(reszta.Split(' ')),
@@ -52,8 +52,9 @@ public static class Przyklad
     }
 
     // Types into the object's InputField and presses Enter.
-    static string Wpisz(string nazwa, string tekst)
+    static string Wpisz(string[] slowa)
     {
+        string nazwa = slowa[0], tekst = slowa.Length > 1 ? slowa[1] : "";
         var pole = Znajdz(nazwa)?.GetComponent<InputField>();
         if (pole == null || !pole.gameObject.activeInHierarchy) return $"{nazwa} is not an active input field\n";
         pole.text = tekst;

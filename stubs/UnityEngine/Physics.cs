@@ -59,8 +59,9 @@ namespace UnityEngine
             {
                 var toCentre = collider.transform.position - origin;
                 float along = toCentre.x * d.x + toCentre.y * d.y + toCentre.z * d.z;
-                float r2 = collider.radius * collider.radius, offAxis2 = toCentre.magnitude * toCentre.magnitude - along * along;
-                if (toCentre.magnitude <= collider.radius || along < 0 || offAxis2 > r2) continue;
+                float centre2 = toCentre.x * toCentre.x + toCentre.y * toCentre.y + toCentre.z * toCentre.z;
+                float r2 = collider.radius * collider.radius, offAxis2 = centre2 - along * along;
+                if (centre2 <= r2 || along < 0 || offAxis2 > r2) continue;
                 float distance = along - MathF.Sqrt(r2 - offAxis2);
                 if (distance <= maxDistance && (hitInfo.collider == null || distance < hitInfo.distance))
                     hitInfo = new RaycastHit { collider = collider, distance = distance };
