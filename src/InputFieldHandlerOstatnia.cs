@@ -41,7 +41,7 @@ public class InputFieldHandlerOstatnia : MonoBehaviour
         // The accepted variants differ only by a space after the colon, a space after the comma
         // and a trailing space. Anything else fails, such as a space before the colon or a line
         // break.
-        if(input == "for i in range(1, 101): print(i)" || input == "for i in range(1, 101):print(i)" || input == "for i in range(1, 101): print(i) " || input == "for i in range(1, 101):print(i) " || input == "for i in range(1, 101): print(i)" || input == "for i in range(1,101): print(i)" || input == "for i in range(1,101):print(i)" || input == "for i in range(1,101):print(i) ")
+        if(input == "for i in range(1, 101): print(i)" || input == "for i in range(1, 101):print(i)" || input == "for i in range(1, 101): print(i) " || input == "for i in range(1, 101):print(i) " || input == "for i in range(1,101): print(i) " || input == "for i in range(1,101): print(i)" || input == "for i in range(1,101):print(i)" || input == "for i in range(1,101):print(i) ")
         {
             Dobrze.SetActive(true);
             Zle.SetActive(false);

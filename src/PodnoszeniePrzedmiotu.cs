@@ -54,7 +54,7 @@ public class PodnoszeniePrzedmiotu : MonoBehaviour
                         {
                             textOFF.SetActive(false);
                             textON.SetActive(true);
-                            ekwipunek.listaPosiadanychPrzedmiotow[idPrzedmiotu] = BazaDanych.listaPrzedmiotow[idPrzedmiotu];
+                            ekwipunek.listaPosiadanychPrzedmiotow[i] = BazaDanych.listaPrzedmiotow[idPrzedmiotu];
                             Destroy(obiektDoPodniesienia);
                             obiektDoPodniesienia = null;
                             podniesionoSSD=true;

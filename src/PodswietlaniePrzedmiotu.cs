@@ -18,7 +18,7 @@ public class PodswietlaniePrzedmiotu : MonoBehaviour
         zagadkaSSD = GameObject.FindObjectOfType<PodnoszeniePrzedmiotu>();
     }
 
-    private void OnMouseEnter()
+    private void OnMouseOver()
     {
         float odleglosc = Vector3.Distance(transform.position, Camera.main.transform.position);
         if (zagadkaSSD.podniesionoSSD && odleglosc <= odlegloscMin)

@@ -23,7 +23,7 @@ public class WyborPrzedmiotow : MonoBehaviour
         string znaleziony1 = GameObject.Find(znaleziony).name;
 
     }
-    private void OnMouseEnter()
+    private void OnMouseOver()
     {
         Debug.Log("najechano na " + gameObject.name);
         float odleglosc = Vector3.Distance(transform.position, Camera.main.transform.position);

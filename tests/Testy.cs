@@ -173,7 +173,7 @@ public class Testy
         Graj([.. Sredni, "go SSD"]);
         Assert.Contains("Box (960, 540, 200, 200) \"Nacisnij E aby podniesc\"", PlayerLoop.GuiLines);
         Graj("key E");
-        Assert.Equal("SSD", O("Ekwipunek").GetComponent<EKWIPUNEK>().listaPosiadanychPrzedmiotow[1].nazwa);
+        Assert.Equal("SSD", O("Ekwipunek").GetComponent<EKWIPUNEK>().listaPosiadanychPrzedmiotow[0].nazwa);
         Assert.DoesNotContain(PlayerLoop.Objects, o => o.name == "SSD");
         Assert.True(Widac("TextON"));
         Assert.False(Widac("TextOFF"));
@@ -184,9 +184,9 @@ public class Testy
     {
         Graj([.. Sredni, "go SSD", "key E", "key I"]);
         Assert.Equal(20, PlayerLoop.GuiLines.Count(l => l.StartsWith("Box")));
-        Assert.Contains("DrawTexture (288, 410.4, 134.4, 129.6) Ikony/SSD", PlayerLoop.GuiLines);
+        Assert.Contains("DrawTexture (288, 270, 134.4, 129.6) Ikony/SSD", PlayerLoop.GuiLines);
         Assert.DoesNotContain("Kliknieto slot", Graj("mouse 10 10"));
-        Assert.Single(Regex.Matches(Graj("mouse 300 420", "key I"), "Kliknieto slot"));
+        Assert.Single(Regex.Matches(Graj("mouse 300 280", "key I"), "Kliknieto slot"));
         Assert.DoesNotContain(PlayerLoop.GuiLines, l => l.StartsWith("Box"));
     }
 

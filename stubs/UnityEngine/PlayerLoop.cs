@@ -133,10 +133,13 @@ namespace UnityEngine
             GameObject now = null;
             if (camera != null && Physics.Raycast(camera.ScreenPointToRay(Input.mousePosition), out var hit, float.PositiveInfinity))
                 now = hit.collider.gameObject;
-            if (now == hovered) return;
-            if (hovered != null) Send(hovered, "OnMouseExit");
-            if (now != null) Send(now, "OnMouseEnter");
-            hovered = now;
+            if (now != hovered)
+            {
+                if (hovered != null) Send(hovered, "OnMouseExit");
+                if (now != null) Send(now, "OnMouseEnter");
+                hovered = now;
+            }
+            if (now != null) Send(now, "OnMouseOver");
         }
     }
 }
