@@ -6,9 +6,9 @@ public class PunktMyszki : MonoBehaviour
 
     void OnGUI()
     {
-        float szerokoscEtykiety = Screen.width / 2 - punktTekstura.width / 2;
-        float wysokoscEtykiety = Screen.height / 2 - punktTekstura.height / 2;
+        float pozycjaX = Screen.width / 2 - punktTekstura.width / 2;
+        float pozycjaY = Screen.height / 2 - punktTekstura.height / 2;
 
-        GUI.DrawTexture(new Rect(szerokoscEtykiety, wysokoscEtykiety, punktTekstura.width, punktTekstura.height), punktTekstura);
+        GUI.DrawTexture(new Rect(pozycjaX, pozycjaY, punktTekstura.width, punktTekstura.height), punktTekstura);
     }
 }
